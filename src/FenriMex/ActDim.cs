@@ -1,0 +1,29 @@
+using System.Data.Linq.Mapping;
+
+namespace FenriMex
+{
+  [Table(Name = "ACT_DIM")]
+  public class ActDim
+  {
+    [Column(Name = "ACT_MODEL_ID", IsPrimaryKey = true, CanBeNull = false)]
+    public int ActModelID { get; private set; }
+
+    [Column(Name = "ACT_MODEL", IsPrimaryKey = false, CanBeNull = false)]
+    public string ActModel { get; private set; }
+
+    [Column(Name = "ACT_SIZE_ID", IsPrimaryKey = true, CanBeNull = false)]
+    public int ActSizeID { get; private set; }
+
+    [Column(Name = "DIM_NAME", IsPrimaryKey = true, CanBeNull = false)]
+    public string DimName { get; private set; }
+
+    [Column(Name = "DIM_DESC", IsPrimaryKey = false, CanBeNull = false)]
+    public string DimDesc { get; private set; }
+
+    [Column(Name = "DIM_IMPERIAL", IsPrimaryKey = false, CanBeNull = false)]
+    public double DimImperial { get; private set; }
+
+    [Column(Name = "DIM_METRIC", IsPrimaryKey = false, CanBeNull = false)]
+    public double DimMetric { get; private set; }
+  }
+}
