@@ -61,6 +61,7 @@ namespace FenriMex
                 {"^", 2 },
                 {"*", 1 }, 
                 {"/", 1 },
+                {"u-", 1 },  // unary minus: 0 u- x
                 {"+", 0 }, 
                 {"-", 0 }
             };
@@ -78,7 +79,7 @@ namespace FenriMex
 
         private void tokenize()
         {
-            string theexpr;
+            string theexpr, last;
 
             theexpr = Regex.Replace(expr, @"\s", ""); // remove all spaces
                theexpr = Regex.Replace(theexpr, @"\+\-", "-");       // change +- to just - 
@@ -105,6 +106,13 @@ namespace FenriMex
                     case '*':
                     case '/':
                     case '^':
+                        last = toklist.Count > 0 ? (string)toklist[toklist.Count - 1] : "(";
+                        if ((theexpr[0] == '-' || theexpr[0] == '+') && last != ")" && precedence.ContainsKey(last))
+                        {
+                            if (theexpr[0] == '-')       // unary minus; unary plus is dropped
+                                toklist.AddRange(new[] { "0", "u-" });
+                        }
+                        else
                             toklist.Add(theexpr[0].ToString());
                         theexpr = theexpr.Remove(0, 1);
                         break;
@@ -141,6 +149,7 @@ namespace FenriMex
                     break;
                 
                 case "-":
+                case "u-":
                     r = v1 - v2;
                     break;
 
@@ -185,6 +194,7 @@ namespace FenriMex
                 switch (t)
                 {
                     case "(":
+                    case "u-":
                         operators.Push(t);
                         continue;
 

@@ -103,7 +103,8 @@ namespace FenriMex
             expr.setvar("X", 2);
 
             foreach (var c in new[] { Tuple.Create("x + 3*4", 14.0), Tuple.Create("10 - X - 3", 5.0), Tuple.Create("24/X/3", 4.0),
-                                      Tuple.Create("(X + 3)*4", 20.0), Tuple.Create("X^3*2", 16.0), Tuple.Create("Y + 1", 0.0) })
+                                      Tuple.Create("(X + 3)*4", 20.0), Tuple.Create("X^3*2", 16.0), Tuple.Create("Y + 1", 0.0),
+                                      Tuple.Create("-X^2 + 1", -3.0), Tuple.Create("12/-X*3", -18.0), Tuple.Create("X*--X", 4.0) })
             {
                 expr.expression = c.Item1;
                 expr.calculate();
